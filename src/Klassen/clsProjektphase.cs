@@ -1,0 +1,9 @@
+namespace Projektmanagement.Klassen
+    {
+        /// <summary>
+        /// Empty class.
+        /// </summary>
+        class clsProjektphase
+        {
+        }
+    }
