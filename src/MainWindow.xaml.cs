@@ -1,7 +1,6 @@
 namespace Projektmanagement
 {
     using Projektmanagement.ViewModels;
-    using Projektmanagement.Windows;
     using System.Windows;
     using Telerik.Windows.Controls;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Media;
-using Telerik.Windows.Controls.MaterialPalette;
+using static Telerik.Windows.Controls.MaterialPalette;
 
 namespace Projektmanagement.Klassen
 {

@@ -1,15 +1,11 @@
 using System;
 using System.ComponentModel;
-using Projektmanagement.Views;
 using System.Collections.ObjectModel;
 using System.Windows.Threading;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.ScheduleView;
 using Projektmanagement.Klassen;
-using Projektmanagement.Klassen.BearbeitungsspeicherKlassen;
-using Telerik.Windows.Scheduling.Model;
 using Projektmanagement.Klassen.ToolKlassen;
-using Telerik.Windows.Controls.Navigation;
 using System.Windows.Controls;
 using System.Windows;
 
@@ -95,8 +91,8 @@ namespace Projektmanagement.ViewModels
         } //Befüllt die Terminplanung mit den erwünschten Informationen
 
         /// <summary>
-        /// Returns 0 when no project has this leader. With the two sample projects for one leader
-        /// the total is 12345 + 111111 = 123456.
+        /// Returns 0 when no project has this leader. With two projects of one leader worth 12345
+        /// and 111111 the total is 123456.
         /// </summary>
         public double GibProjektleiterGesamtsumme(string projektleiter)
         {
@@ -169,15 +165,20 @@ namespace Projektmanagement.ViewModels
         public ObservableCollection<clsProjekt> GibProjekte()
         {
             ObservableCollection<clsProjekt> projekte = new ObservableCollection<clsProjekt>();
-            clsProjekt p1 = new clsProjekt(1, "Max Mustermann", "123-21-12345-00", "Bauvorhaben, Musterhausen", 12345);
 
-            projekte.Add(p1);
-
-            clsProjekt p2 = new clsProjekt(2, "Max Mustermann", "111-21-11111-00", "Objekt XYZ", 111111);
-
-            projekte.Add(p2);
+            // The rows come ordered by project leader, as DisplayAppointments needs; a project
+            // with several leaders comes once under each of them.
+            foreach (System.Data.DataRow row in clsDaten.GibProjekte().Rows)
+            {
+                clsProjekt projekt = new clsProjekt(row);
+                foreach (System.Data.DataRow phasenRow in clsDaten.GibPhasen(projekt.id).Rows)
+                {
+                    projekt.phasen.Add(new clsPhase(projekt.id, phasenRow));
+                }
+                projekte.Add(projekt);
+            }
 
             return projekte;
-        } //Erstellt Beispielprojekte und gibt sie zurück
+        } //Lädt die Projekte mit ihren Phasen aus der Datenbank und gibt sie zurück
     }
 }
