@@ -1,5 +1,7 @@
 using System;
 using System.Windows;
+using System.Windows.Controls;
+using Projektmanagement.Klassen;
 using Telerik.Windows.Controls;
 using Projektmanagement.ViewModels;
 
@@ -53,6 +55,19 @@ namespace Projektmanagement
         private void window_StateChanged(object sender, EventArgs e)
         {
             this.WindowState = thisWindow.WindowState;
+        }
+
+        private void ProjektleiterListBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            // The list's selection is kept in SelProjektleiter, which the OK rule listens to.
+            foreach (clsProjektleiter projektleiter in e.RemovedItems)
+            {
+                projektAnlegenViewModel.SelProjektleiter.Remove(projektleiter);
+            }
+            foreach (clsProjektleiter projektleiter in e.AddedItems)
+            {
+                projektAnlegenViewModel.SelProjektleiter.Add(projektleiter);
+            }
         }
 
         private void RadWindow_Closed(object sender, WindowClosedEventArgs e)

@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
+using Projektmanagement.Klassen;
 using Projektmanagement.ViewModels;
 
 namespace Projektmanagement
@@ -27,6 +28,12 @@ namespace Projektmanagement
         {
             // Appointments are loaded only on this button click, not when the control is created.
             planungsansichtViewModel.DisplayAppointments();
+        }
+
+        private void ProjektansichtButton_Click(object sender, RoutedEventArgs e)
+        {
+            // The button in a project's row header carries that project in its Tag.
+            planungsansichtViewModel.ProjektsichtOeffnen((clsProjekt)((Button)sender).Tag);
         }
     }
 }

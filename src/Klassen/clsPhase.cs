@@ -54,6 +54,12 @@ namespace Projektmanagement.Klassen
             // pressed and apply it to this phase's own colour.
             colorBrushMouseOver = new SolidColorBrush(GetHoverStateColor(Palette.PrimaryNormalColor, Palette.PrimaryHoverColor, colorBrush.Color));
             colorBrushSelected = new SolidColorBrush(GetHoverStateColor(Palette.PrimaryNormalColor, Palette.PrimaryPressedColor, colorBrush.Color));
+            // The refresh builds phases on a worker thread; the UI thread can draw only frozen
+            // brushes.
+            colorBrush.Freeze();
+            textColor.Freeze();
+            colorBrushMouseOver.Freeze();
+            colorBrushSelected.Freeze();
         }
 
         /// <summary>
@@ -214,9 +220,8 @@ namespace Projektmanagement.Klassen
                 finalB = nb + (sb - bb);
             }
 
-            // The byte casts are not clamped, so results below 0 or above 255 do not stay in
-            // range.
-            return Color.FromArgb(secondColor.A, (byte)finalR, (byte)finalG, (byte)finalB);
+            // Each channel is kept in 0..255, so dark and light colours stay at the edge.
+            return Color.FromArgb(secondColor.A, (byte)Math.Clamp(finalR, 0, 255), (byte)Math.Clamp(finalG, 0, 255), (byte)Math.Clamp(finalB, 0, 255));
         }
     }
 }

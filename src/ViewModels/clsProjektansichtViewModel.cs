@@ -131,16 +131,16 @@ namespace Projektmanagement.ViewModels
                 return;
             }
 
-            // The new phase starts where the phase with the latest Gantt end sits, so it is
-            // appended after the chart's last bar; with no phases it starts now. The sort uses
-            // ganttViewTask.End, which reflects drags on the chart, but the value taken is that
-            // phase's endDatum.
-            var letztesDatum = Phasen.Count > 0 ? Phasen.OrderByDescending(x => x.ganttViewTask.End).First().endDatum : System.DateTime.Now;
+            // The new phase starts where the latest Gantt bar ends, so it is appended after the
+            // chart's last bar; with no phases it starts now. ganttViewTask.End reflects drags on
+            // the chart.
+            var letztesDatum = Phasen.Count > 0 ? Phasen.OrderByDescending(x => x.ganttViewTask.End).First().ganttViewTask.End : System.DateTime.Now;
             
             // The new phase gets no id, so SaveAndCloseDialog treats it as new and calls SavePhase
-            // instead of UpdatePhase.
+            // instead of UpdatePhase; it belongs to this window's project.
             var neuePhase = new Klassen.clsPhase()
             {
+                projektID = projekt.id,
                 bezeichnung = SelectedPhase.bezeichnung,
                 startDatum = letztesDatum,
                 endDatum = letztesDatum.AddDays(1),
@@ -233,13 +233,16 @@ namespace Projektmanagement.ViewModels
         #region DialogCommands
 
         /// <summary>
-        /// Saves every phase in the list, changed or not. An id above zero means the phase already
-        /// exists in the database; zero or less means it was added in this dialog.
+        /// Saves every phase in the list, changed or not, with the dates its Gantt task holds. An
+        /// id above zero means the phase already exists in the database; zero or less means it
+        /// was added in this dialog.
         /// </summary>
         private void SaveAndCloseDialog(object obj)
         {
             foreach (var phase in Phasen)
             {
+                phase.Start = phase.ganttViewTask.Start;
+                phase.End = phase.ganttViewTask.End;
                 if(phase.id > 0 )
                 {
                     clsDaten.UpdatePhase(phase);
