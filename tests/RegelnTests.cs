@@ -89,5 +89,20 @@ namespace Projektmanagement.Tests
             Assert.Equal("MM3", projekt.ResourceName);
             Assert.Equal(1500.5, projekt.wert);
         }
+
+        [Fact]
+        public void ProjektleiterIsSelectedOnlyWhereTheRowSaysSo()
+        {
+            var table = new DataTable();
+            table.Columns.Add("ID", typeof(int));
+            table.Columns.Add("Vorname");
+            table.Columns.Add("Nachname");
+            var ohneSpalte = table.Rows.Add(4, "Erika", "Muster");
+            Assert.False(new clsProjektleiter(ohneSpalte).IsSelected);
+
+            table.Columns.Add("IsSelected", typeof(bool));
+            Assert.True(new clsProjektleiter(table.Rows.Add(5, "Max", "Muster", true)).IsSelected);
+            Assert.False(new clsProjektleiter(table.Rows.Add(6, "Moritz", "Muster", false)).IsSelected);
+        }
     }
 }
