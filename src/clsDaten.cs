@@ -7,6 +7,12 @@ namespace Projektmanagement
 
     class clsDaten
     {
+        /// <summary>
+        /// How often the loading functions try Fill; the exception of the last try reaches the
+        /// caller.
+        /// </summary>
+        private const int MaxVersuche = 3;
+
         #region Funktionen
 
         /// <summary>
@@ -15,8 +21,9 @@ namespace Projektmanagement
         /// </summary>
         public static DataTable GibSuchergebnisse(int inputJahr, int inputLfdNr, int inputTA)
         {
-            SqlConnection conn = new SqlConnection(Properties.Resources.connDispoDB);
+            using SqlConnection conn = new SqlConnection(Properties.Resources.connDispoDB);
             bool connError = true;
+            int versuch = 0;
             DataTable resultTable = new DataTable();
             SqlDataAdapter da = new SqlDataAdapter();
 
@@ -35,9 +42,10 @@ namespace Projektmanagement
             cmd.Parameters.AddWithValue("TA", inputTA == 0 ? (object)null : inputTA);
             da.SelectCommand = cmd;
 
-            // Fill is repeated until it completes without an exception. An exception from
-            // conn.Open is not caught here and reaches the caller. An exception from Fill is
-            // swallowed and the query runs again.
+            // Fill is repeated until it completes without an exception, at most MaxVersuche
+            // times; the last exception from Fill reaches the caller. An exception from conn.Open
+            // is not caught here and reaches the caller. The using declaration closes the
+            // connection when an exception leaves the method.
             while (connError)
             {
                 // The connection is opened and closed once per attempt, so each retry starts from
@@ -48,7 +56,7 @@ namespace Projektmanagement
                     da.Fill(resultTable);
                     connError = false;
                 }
-                catch (System.Exception)
+                catch (System.Exception) when (++versuch < MaxVersuche)
                 {
                     connError = true;
                 }
@@ -62,12 +70,13 @@ namespace Projektmanagement
 
         /// <summary>
         /// Loads all employees that can be chosen as project lead from the global definitions
-        /// database. It uses the same retry-until-Fill-succeeds loop as GibSuchergebnisse.
+        /// database. It uses the same bounded retry loop as GibSuchergebnisse.
         /// </summary>
         public static DataTable GibProjektleiter()
         {
-            SqlConnection conn = new SqlConnection(Properties.Resources.connGlobaleDefinitionenDB);
+            using SqlConnection conn = new SqlConnection(Properties.Resources.connGlobaleDefinitionenDB);
             bool connError = true;
+            int versuch = 0;
             DataTable resultTable = new DataTable();
             SqlDataAdapter da = new SqlDataAdapter();
 
@@ -87,7 +96,7 @@ namespace Projektmanagement
                     da.Fill(resultTable);
                     connError = false;
                 }
-                catch (System.Exception)
+                catch (System.Exception) when (++versuch < MaxVersuche)
                 {
                     connError = true;
                 }
@@ -104,8 +113,9 @@ namespace Projektmanagement
         /// </summary>
         public static DataTable GibProjektleiterWithSelected(int projektID)
         {
-            SqlConnection conn = new SqlConnection(Properties.Resources.connGlobaleDefinitionenDB);
+            using SqlConnection conn = new SqlConnection(Properties.Resources.connGlobaleDefinitionenDB);
             bool connError = true;
+            int versuch = 0;
             DataTable resultTable = new DataTable();
             SqlDataAdapter da = new SqlDataAdapter();
 
@@ -126,7 +136,7 @@ namespace Projektmanagement
                     da.Fill(resultTable);
                     connError = false;
                 }
-                catch (System.Exception)
+                catch (System.Exception) when (++versuch < MaxVersuche)
                 {
                     connError = true;
                 }
@@ -138,12 +148,13 @@ namespace Projektmanagement
         }
 
         /// <summary>
-        /// Loads all projects from the Großobjekt database. It retries until Fill succeeds.
+        /// Loads all projects from the Großobjekt database. It retries Fill up to MaxVersuche times.
         /// </summary>
         public static DataTable GibProjekte()
         {
-            SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
+            using SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
             bool connError = true;
+            int versuch = 0;
             DataTable resultTable = new DataTable();
             SqlDataAdapter da = new SqlDataAdapter();
 
@@ -163,7 +174,7 @@ namespace Projektmanagement
                     da.Fill(resultTable);
                     connError = false;
                 }
-                catch (System.Exception)
+                catch (System.Exception) when (++versuch < MaxVersuche)
                 {
                     connError = true;
                 }
@@ -180,8 +191,9 @@ namespace Projektmanagement
         /// </summary>
         public static DataTable GibPhasen(int projektID)
         {
-            SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
+            using SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
             bool connError = true;
+            int versuch = 0;
             DataTable resultTable = new DataTable();
             SqlDataAdapter da = new SqlDataAdapter();
 
@@ -202,7 +214,7 @@ namespace Projektmanagement
                     da.Fill(resultTable);
                     connError = false;
                 }
-                catch (System.Exception)
+                catch (System.Exception) when (++versuch < MaxVersuche)
                 {
                     connError = true;
                 }
@@ -215,12 +227,12 @@ namespace Projektmanagement
 
         /// <summary>
         /// Creates a project for a dispatch order. No check prevents a second project row for the
-        /// same DispoAuftragID. An exception from Open or ExecuteNonQuery leaves the connection
-        /// unclosed, because there is no try/finally.
+        /// same DispoAuftragID. The using declaration closes the connection also when Open or
+        /// ExecuteNonQuery throws.
         /// </summary>
         public static void SaveProjekt(int dispoAuftragID)
         {
-            SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
+            using SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
             SqlCommand command = new SqlCommand
             {
                 CommandText = "INSERT INTO Großobjekt.dbo.Projekt (DispoAuftragID) VALUES (@AuftragID)",
@@ -240,7 +252,7 @@ namespace Projektmanagement
         /// </summary>
         public static void LoescheProjekt(clsProjekt projekt)
         {
-            SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
+            using SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
             SqlCommand command = new SqlCommand
             {
                 CommandText = "DELETE FROM Großobjekt.dbo.Projekt WHERE ProjektID = @ProjektID",
@@ -261,7 +273,7 @@ namespace Projektmanagement
         /// </summary>
         public static void SaveZustaendigkeit(clsAuftrag auftrag, clsProjektleiter projektleiter)
         {
-            SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
+            using SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
             SqlCommand command = new SqlCommand
             {
                 CommandText = "INSERT INTO Großobjekt.dbo.Zustaendigkeit (ProjektID, BenutzerID) VALUES ((SELECT TOP(1) ProjektID FROM Großobjekt.dbo.Projekt WHERE DispoAuftragID = @DispoAuftragID), @ProjektleiterID)",
@@ -279,12 +291,12 @@ namespace Projektmanagement
         }
 
         /// <summary>
-        /// Stores a new phase. Start and End are sent as strings produced by DateTime.ToString()
-        /// with the current culture. SQL Server converts them to the column type.
+        /// Stores a new phase. Start and End are sent as DateTime values, so the client's culture
+        /// does not decide how the server reads them.
         /// </summary>
         public static void SavePhase(clsPhase phase)
         {
-            SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
+            using SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
             SqlCommand command = new SqlCommand
             {
                 CommandText = "INSERT INTO Großobjekt.dbo.Phase (ProjektID, Bezeichnung, Start, Ende, ColorCode) VALUES (@ProjektID, @Bezeichnung, @Start, @Ende, @ColorCode)",
@@ -293,8 +305,8 @@ namespace Projektmanagement
             };
             command.Parameters.AddWithValue("@ProjektID", phase.projektID);
             command.Parameters.AddWithValue("@Bezeichnung", phase.bezeichnung);
-            command.Parameters.AddWithValue("@Start", phase.Start.ToString());
-            command.Parameters.AddWithValue("@Ende", phase.End.ToString());
+            command.Parameters.AddWithValue("@Start", phase.Start);
+            command.Parameters.AddWithValue("@Ende", phase.End);
             // Color.ToString() gives the "#AARRGGBB" hex form, for example opaque red is
             // "#FFFF0000".
             command.Parameters.AddWithValue("@ColorCode", phase.colorBrush.Color.ToString());
@@ -306,19 +318,19 @@ namespace Projektmanagement
 
         /// <summary>
         /// Writes back only the start and end of an existing phase. The label and color stay
-        /// unchanged. The strings are converted server-side by the explicit cast to datetime.
+        /// unchanged. The dates are sent as DateTime values, which the cast to datetime keeps.
         /// </summary>
         public static void UpdatePhase(clsPhase phase)
         {
-            SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
+            using SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
             SqlCommand command = new SqlCommand
             {
                 CommandText = "UPDATE Großobjekt.dbo.Phase SET Start = cast(@Start as datetime), Ende = cast(@Ende as datetime) WHERE PhaseID = @PhaseID",
                 CommandType = CommandType.Text,
                 Connection = conn,
             };
-            command.Parameters.AddWithValue("@Start", phase.Start.ToString());
-            command.Parameters.AddWithValue("@Ende", phase.End.ToString());
+            command.Parameters.AddWithValue("@Start", phase.Start);
+            command.Parameters.AddWithValue("@Ende", phase.End);
             command.Parameters.AddWithValue("@PhaseID", phase.id);
 
             conn.Open();
@@ -332,7 +344,7 @@ namespace Projektmanagement
         /// </summary>
         public static void DeletePhase(clsPhase phase)
         {
-            SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
+            using SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
             SqlCommand command = new SqlCommand
             {
                 CommandText = "DELETE FROM Großobjekt.dbo.Phase WHERE PhaseID = @PhaseID",
@@ -347,12 +359,12 @@ namespace Projektmanagement
         }
 
         /// <summary>
-        /// Adds a work stage (Leistungsphase) through a stored procedure. Here the dates are passed
-        /// as DateTime values, not as strings.
+        /// Adds a work stage (Leistungsphase) through a stored procedure. The dates are passed as
+        /// DateTime values.
         /// </summary>
         public static void InsertLeistungsphase(int projektID, int phase, System.DateTime start, System.DateTime ende)
         {
-            SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
+            using SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
             SqlCommand command = new SqlCommand
             {
                 CommandText = "Großobjekt.dbo.Leistungsphase_Insert",
@@ -375,7 +387,7 @@ namespace Projektmanagement
         /// </summary>
         public static void UpdateLeistungsphase(int leistungsphaseID, int phase, System.DateTime start, System.DateTime ende)
         {
-            SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
+            using SqlConnection conn = new SqlConnection(Properties.Resources.connGroßobjektDB);
             SqlCommand command = new SqlCommand
             {
                 CommandText = "Großobjekt.dbo.Leistungsphase_Update",               
@@ -393,12 +405,13 @@ namespace Projektmanagement
 
         /// <summary>
         /// Loads the public holidays between start and ende. Whether both ends are included depends
-        /// on the procedure. It retries until Fill succeeds.
+        /// on the procedure. It retries Fill up to MaxVersuche times.
         /// </summary>
         public static DataTable LadeFeiertage(System.DateTime start, System.DateTime ende)
         {
-            SqlConnection conn = new SqlConnection(Properties.Resources.connGlobaleDefinitionenDB);
+            using SqlConnection conn = new SqlConnection(Properties.Resources.connGlobaleDefinitionenDB);
             bool connError = true;
+            int versuch = 0;
             DataTable resultTable = new DataTable();
             SqlDataAdapter da = new SqlDataAdapter();
 
@@ -420,7 +433,7 @@ namespace Projektmanagement
                     da.Fill(resultTable);
                     connError = false;
                 }
-                catch (System.Exception)
+                catch (System.Exception) when (++versuch < MaxVersuche)
                 {
                     connError = true;
                 }
