@@ -91,7 +91,7 @@ namespace Projektmanagement.Tests
         }
 
         [Fact]
-        public void ProjektleiterIsSelectedOnlyWhereTheRowSaysSo()
+        public void ProjektleiterFromRowIsNamedAndSelectedOnlyWhereTheRowSaysSo()
         {
             var table = new DataTable();
             table.Columns.Add("ID", typeof(int));
@@ -99,6 +99,7 @@ namespace Projektmanagement.Tests
             table.Columns.Add("Nachname");
             var ohneSpalte = table.Rows.Add(4, "Erika", "Muster");
             Assert.False(new clsProjektleiter(ohneSpalte).IsSelected);
+            Assert.Equal("Erika Muster", new clsProjektleiter(ohneSpalte).ResourceName);
 
             table.Columns.Add("IsSelected", typeof(bool));
             Assert.True(new clsProjektleiter(table.Rows.Add(5, "Max", "Muster", true)).IsSelected);

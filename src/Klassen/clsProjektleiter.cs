@@ -26,13 +26,14 @@ namespace Projektmanagement.Klassen
         }
 
         /// <summary>
-        /// This constructor does not set ResourceName or gesamtwert. Rows of
+        /// This constructor does not set gesamtwert. Rows of
         /// GibProjektleiterWithSelected say in IsSelected whether the leader is assigned.
         /// </summary>
         public clsProjektleiter(DataRow dr)
         {
             this.id = Convert.ToInt32(dr["ID"]);
             this.displayName = dr["Vorname"].ToString() + " " + dr["Nachname"].ToString();
+            ResourceName = displayName;
             IsSelected = dr.Table.Columns.Contains("IsSelected") && Convert.ToBoolean(dr["IsSelected"]);
         }
         #endregion

@@ -234,14 +234,18 @@ namespace Projektmanagement.ViewModels
         #region Methoden
         /// <summary>
         /// Does nothing if the worker is still running, so overlapping calls are dropped rather
-        /// than queued, and the counter is raised only for runs that actually start.
+        /// than queued, and the counter is raised only for runs that actually start. The lock
+        /// keeps the timer thread and the UI thread from both passing the busy check.
         /// </summary>
         public void Aktualisieren()
         {
-            if (!worker.IsBusy)
+            lock (worker)
             {
-                RunningProceduresCount += 1;
-                worker.RunWorkerAsync();
+                if (!worker.IsBusy)
+                {
+                    RunningProceduresCount += 1;
+                    worker.RunWorkerAsync();
+                }
             }
         }
         /// <summary>
@@ -286,11 +290,18 @@ namespace Projektmanagement.ViewModels
         }
         /// <summary>
         /// Called once after each completed run, including one that threw, and undoes the increment
-        /// made in Aktualisieren.
+        /// made in Aktualisieren. A run that threw shows its error.
         /// </summary>
         private void BackgroundWorkerAktualisierenCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            RunningProceduresCount -= 1;
+            lock (worker)
+            {
+                RunningProceduresCount -= 1;
+            }
+            if (e.Error != null)
+            {
+                System.Windows.MessageBox.Show(e.Error.Message);
+            }
         }
         #endregion
 
@@ -299,10 +310,16 @@ namespace Projektmanagement.ViewModels
             // No automatic refresh on Sundays; a manual refresh still works.
             if (DateTime.Today.DayOfWeek != DayOfWeek.Sunday)
             {
-                // Clears the counter before each timed refresh, so a run that is still going no
-                // longer counts towards IsBusy.
-                RunningProceduresCount = 0;
-                Aktualisieren();
+                // Clears a counter left over from earlier runs, but only while no run is going, so
+                // the completion of a running refresh cannot take it below 0.
+                lock (worker)
+                {
+                    if (!worker.IsBusy)
+                    {
+                        RunningProceduresCount = 0;
+                    }
+                    Aktualisieren();
+                }
             }
         }
     }

@@ -132,7 +132,10 @@ namespace Projektmanagement.ViewModels
 
                 if (currentPL != proj.projektleiter)
                 {
-                    // A leader's own row has no project id in its name, only the leader's name.
+                    currentPL = proj.projektleiter;
+                    // A leader's own row has no project id in its name, only the leader's name, and
+                    // gets a slot of its own.
+                    unworking = new Slot(wrking, unwrking.AddDays(1)) { RecurrencePattern = new RecurrencePattern(null, RecurrenceDays.WeekendDays, RecurrenceFrequency.Weekly, 1, null, null) };
                     unworking.Resources.Add(new Resource { ResourceType = "Projekte", ResourceName = proj.projektleiter }); //Diese Phase gehört nicht mehr zu einem Projekt, sondern zum Projektleiter
                     NonWorkingHours.Add(unworking);
                 }
@@ -160,6 +163,9 @@ namespace Projektmanagement.ViewModels
             // The view goes back to the Monday of the current week on every refresh.
             StartDate = clsDatumsberechnungen.GetMondayOfWeek(DateTime.Now);
             Projekte = GibProjekte();
+            // The rows and slots are rebuilt from the new projects on the UI thread, which owns
+            // the bound collections; the background refresh runs on a worker thread.
+            Application.Current.Dispatcher.Invoke(() => { DisplayAppointments(); SetSpecialDays(); });
         } //Aktualisiert die Daten der Datenbank und der Planungsansicht
 
         public ObservableCollection<clsProjekt> GibProjekte()
