@@ -10,10 +10,10 @@ namespace Projektmanagement
     {
         private Window thisWindow;
         public clsProjektAnlegenViewModel projektAnlegenViewModel;
-        public clsMainWindowViewModel clsMainWindowViewModel;
+        public clsMainWindowViewModel mainWindowViewModel;
 
         /// <summary>
-        /// The factory argument is never used, and clsMainWindowViewModel is not set here, so it
+        /// The factory argument is never used, and mainWindowViewModel is not set here, so it
         /// stays null unless the caller assigns it after construction.
         /// </summary>
         public PhaseAnlegen(CustomScheduleViewDialogHostFactory customScheduleViewDialogHostFactory)
@@ -59,7 +59,7 @@ namespace Projektmanagement
         private void RadWindow_Closed(object sender, WindowClosedEventArgs e)
         {
             // The null-conditional skips the refresh when no main view model was assigned.
-            clsMainWindowViewModel?.Aktualisieren();
+            mainWindowViewModel?.Aktualisieren();
         }
     }
 }

@@ -11,15 +11,15 @@ namespace Projektmanagement
     {
         private Window thisWindow;
         public clsProjektAnlegenViewModel projektAnlegenViewModel;
-        public clsMainWindowViewModel clsMainWindowViewModel;
+        public clsMainWindowViewModel mainWindowViewModel;
 
         /// <summary>
         /// The main view model is required here; Closed dereferences it without a null check.
         /// </summary>
-        public ProjektAnlegen(clsMainWindowViewModel clsMainWindowViewModel)
+        public ProjektAnlegen(clsMainWindowViewModel mainWindowViewModel)
         {
             InitializeComponent();
-            this.clsMainWindowViewModel = clsMainWindowViewModel;
+            this.mainWindowViewModel = mainWindowViewModel;
             projektAnlegenViewModel = new clsProjektAnlegenViewModel();
             try
             {
@@ -74,7 +74,7 @@ namespace Projektmanagement
         {
             // Refreshes the main view after closing; this throws if a null view model was passed
             // in.
-            clsMainWindowViewModel.Aktualisieren();
+            mainWindowViewModel.Aktualisieren();
         }
     }
 }

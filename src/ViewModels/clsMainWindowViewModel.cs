@@ -254,17 +254,17 @@ namespace Projektmanagement.ViewModels
         /// </summary>
         public void EinstellungenÖffnen()
         {
-            Einstellungen vm = new Einstellungen() { Owner = MainWindow };
-            vm.Show();
-            vm.Focus();
-            vm.BringToFront();
+            Einstellungen einstellungen = new Einstellungen() { Owner = MainWindow };
+            einstellungen.Show();
+            einstellungen.Focus();
+            einstellungen.BringToFront();
         }
         public void ProjektAnlegenÖffnen()
         {
-            ProjektAnlegen vm = new ProjektAnlegen(this) { Owner = MainWindow };
-            vm.Show();
-            vm.Focus();
-            vm.BringToFront();
+            ProjektAnlegen projektAnlegen = new ProjektAnlegen(this) { Owner = MainWindow };
+            projektAnlegen.Show();
+            projektAnlegen.Focus();
+            projektAnlegen.BringToFront();
         }
         protected void NotifyPropertyChanged([CallerMemberName] string propertyName = "")
         {

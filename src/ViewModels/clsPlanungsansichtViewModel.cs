@@ -144,13 +144,13 @@ namespace Projektmanagement.ViewModels
 
         public void ProjektsichtOeffnen(clsProjekt proj)
         {
-            Projektansicht projVM = new Projektansicht(proj);
-            projVM.Show();
-            projVM.Focus();
-            projVM.BringToFront();
+            Projektansicht projektansicht = new Projektansicht(proj);
+            projektansicht.Show();
+            projektansicht.Focus();
+            projektansicht.BringToFront();
             // Closing the detail window triggers a refresh, so changes made there are loaded
             // again.
-            projVM.Closed += AktualisierenEvent;
+            projektansicht.Closed += AktualisierenEvent;
         } //Öffnet die Projektansicht für das ausgewählte Projekt
 
         public void AktualisierenEvent(object sender, WindowClosedEventArgs e)

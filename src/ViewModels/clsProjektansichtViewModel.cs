@@ -173,16 +173,14 @@ namespace Projektmanagement.ViewModels
 
             int i = 0;
 
-            foreach (DataRow reader in clsDaten.GibPhasen(projektID).Rows)
+            foreach (DataRow row in clsDaten.GibPhasen(projektID).Rows)
             {
                 i += 1;
                 // Only the first 20 rows become phases; later rows are read but dropped, so a
                 // project with more phases shows and saves only 20.
                 if (i <= 20)
                 {
-                    clsPhase wochenKW = new clsPhase(projektID, reader);
-                    
-                    phasen.Add(wochenKW);
+                    phasen.Add(new clsPhase(projektID, row));
                 }
             }
 
@@ -193,18 +191,14 @@ namespace Projektmanagement.ViewModels
         public ObservableCollection<clsProjektleiter> GibProjektleiter()
         {
 
-            ObservableCollection<clsProjektleiter> kwListe = new ObservableCollection<clsProjektleiter>();
+            ObservableCollection<clsProjektleiter> projektleiter = new ObservableCollection<clsProjektleiter>();
 
-            foreach (DataRow reader in clsDaten.GibProjektleiterWithSelected(projekt.id).Rows)
+            foreach (DataRow row in clsDaten.GibProjektleiterWithSelected(projekt.id).Rows)
             {
-
-                clsProjektleiter clsPersonalzahlen = new clsProjektleiter(reader);
-
-                kwListe.Add(clsPersonalzahlen);
-
+                projektleiter.Add(new clsProjektleiter(row));
             }
 
-            return kwListe;
+            return projektleiter;
         }
 
         public void LoescheProjekt()
