@@ -282,10 +282,9 @@ namespace Projektmanagement.ViewModels
         /// </summary>
         private void BackgroundWorkerAktualisierenWork(object sender, DoWorkEventArgs e)
         {
-            if (selNavigationViewItem.Content is ucPlanungsansicht)
+            if (selNavigationViewItem.Content is ucPlanungsansicht planungsansicht)
             {
-                ucPlanungsansicht _Content = (ucPlanungsansicht)selNavigationViewItem.Content;
-                _Content.planungsansichtViewModel.DatenAktualisieren();
+                planungsansicht.planungsansichtViewModel.DatenAktualisieren();
             }
         }
         /// <summary>

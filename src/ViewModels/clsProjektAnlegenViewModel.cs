@@ -86,8 +86,7 @@ namespace Projektmanagement.ViewModels
             // types.
             foreach(System.Data.DataRow row in clsDaten.GibSuchergebnisse(InputJahr, InputLfdNr, InputTA).Rows)
             {
-                clsAuftrag item = new clsAuftrag(row);
-                TempListe.Add(item);
+                TempListe.Add(new clsAuftrag(row));
             }
 
             return TempListe;
@@ -99,8 +98,7 @@ namespace Projektmanagement.ViewModels
 
             foreach (System.Data.DataRow row in clsDaten.GibProjektleiter().Rows)
             {
-                clsProjektleiter item = new clsProjektleiter(row);
-                TempListe.Add(item);
+                TempListe.Add(new clsProjektleiter(row));
             }
 
             return TempListe;
